@@ -182,26 +182,23 @@ namespace zalvavan
                 serial.ClearBuffer(port);
                 serial.SendString(port, buffer, 5); //poslati 5 bajta
                 byte header = serial.ReadByte(port, false);
-                if (header == (int)REPLY_HEADER.Jump) return;
-                else if (header == (int)REPLY_HEADER.BadAddress) throw new Exception("Bad address");
-                else throw new Exception("Unknown message header 0x" + header.ToString("X2"));
+                if (header == (int)REPLY_HEADER.BadAddress) throw new Exception("Bad address");
+                else if (header != (int)REPLY_HEADER.Jump) throw new Exception("Unknown message header 0x" + header.ToString("X2"));
             }
-            else
+            // After a good Jump reply, and on the simulated path, a listener thread waits for the
+            // breakpoint message; the simulated path's 10 ms pause lets that thread start before
+            // the caller goes on.
+            listener[port].port = port;
+            listener[port].serial = serial;
+            listener[port].procesorName = procName;
+            listener[port].listening = true;
+            listener[port].target = target;
+            listener[port].hasByte = false;
+            listenThread[port] = new Thread(listener[port].Listen);
+            listenThread[port].Start();
+            if (!target)
             {
-                // Only the simulated path starts a listener thread for the breakpoint message; the
-                // 10 ms pause lets that thread start before the caller goes on.
-                listener[port].port = port;
-                listener[port].serial = serial;
-                listener[port].procesorName = procName;
-                listener[port].listening = true;
-                listener[port].target = target;
-                listener[port].hasByte = false;
-                listenThread[port] = new Thread(listener[port].Listen);
-                listenThread[port].Start();
-                if (!target)
-                {
-                    Thread.Sleep(10);
-                }
+                Thread.Sleep(10);
             }
         }
         /// <summary>

@@ -54,7 +54,7 @@ namespace zalvavan
 			string output = compiller.StandardOutput.ReadToEnd();
 			
 			compiller.WaitForExit();
-			
+			MessageBox.Show(output, "Compile", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 		
 		void RemBPButton_Click(object sender, EventArgs e)

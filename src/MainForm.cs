@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 
 namespace zalvavan
 {
@@ -32,6 +35,7 @@ namespace zalvavan
         private string stopBits = "1";
 
         private string xmlFileName = "Setup.xml";
+        private Specification specification;
 
         public MainForm()
         {
@@ -57,6 +61,10 @@ namespace zalvavan
             get { return port; }
             set { port = value; }
         }
+        public Specification Specification
+        {
+            get { return specification; }
+        }
 
         /// <summary>
         /// Exceptions from opening the port reach the caller; SerialForm shows them in a message
@@ -73,6 +81,9 @@ namespace zalvavan
             serialConections = new Comunicator();
             comProtocol = new Protocol(serialConections, target);
             terminal = new Terminal(serialConections, target);
+            // The processors' specification is read from the working folder.
+            using (StreamReader reader = new StreamReader(xmlFileName))
+                specification = (Specification)new XmlSerializer(typeof(Specification)).Deserialize(reader);
         }
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -108,6 +119,7 @@ namespace zalvavan
             // entries.
             frmSerial.PortsAvailable = serialConections.getAvailablePorts();
             frmSerial.serialp = port;
+            frmSerial.procNames = specification.Processors.Cast<Processor>().Select(p => p.Name).ToArray();
             frmSerial.Show(this);
         }
 

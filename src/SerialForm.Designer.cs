@@ -97,6 +97,7 @@ namespace zalvavan
             this.buttonClosePort.TabIndex = 5;
             this.buttonClosePort.Text = "Close port";
             this.buttonClosePort.UseVisualStyleBackColor = true;
+            this.buttonClosePort.Click += new System.EventHandler(this.buttonClosePort_Click);
 
             this.comboProcName.FormattingEnabled = true;
             this.comboProcName.Location = new System.Drawing.Point(73, 34);

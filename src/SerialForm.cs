@@ -88,5 +88,10 @@ namespace zalvavan
             communicationForm.Port = ((MainForm)Owner).Port;
             communicationForm.Show(this);
         }
+
+        private void buttonClosePort_Click(object sender, EventArgs e)
+        {
+            ((MainForm)Owner).serial.ClosePort(((MainForm)Owner).Port);
+        }
     }
 }
