@@ -30,19 +30,25 @@ namespace zalvavan.Tests
             mainForm.Close();
         }
 
-        void ChooseSettings(int baud, int dataBits, string parity, string stopBits, string button)
+        /// <summary>
+        /// Opens Serial > Setting, chooses these values, presses button and returns what the dialog
+        /// showed when it opened.
+        /// </summary>
+        string ChooseSettings(int baud, int dataBits, string parity, string stopBits, string button)
         {
-            Ui.Answer("SerialSettingsForm", dialog =>
+            Task<string> shown = Ui.Answer("SerialSettingsForm", dialog =>
             {
                 SerialSettingsForm settings = (SerialSettingsForm)dialog;
+                string opened = string.Join(" ", settings.Baud, settings.DataBits, settings.Parity, settings.StopBits);
                 settings.Baud = baud;
                 settings.DataBits = dataBits;
                 settings.Parity = parity;
                 settings.StopBits = stopBits;
                 Ui.Get<Button>(settings, button).PerformClick();
-                return "";
+                return opened;
             });
             Ui.Click(mainForm, "settingToolStripMenuItem");
+            return shown.Result;
         }
 
         CommunicationForm OpenPort(string processor)
@@ -67,8 +73,8 @@ namespace zalvavan.Tests
         [Fact]
         public void SettingsChosenOnOkReachThePortAndCancelKeepsThem()
         {
-            ChooseSettings(9600, 7, "Even", "2", "buttonOK");
-            ChooseSettings(300, 5, "Odd", "1", "buttonCancel");
+            Assert.Equal("2400 8 None 1", ChooseSettings(9600, 7, "Even", "2", "buttonOK"));
+            Assert.Equal("9600 7 Even 2", ChooseSettings(300, 5, "Odd", "1", "buttonCancel"));
             OpenPort("ATmega32");
             SerialPort port = Ui.Get<SerialPort[]>(mainForm.serial, "serialPort")[0];
             Assert.Equal(new object[] { 9600, 7, Parity.Even, StopBits.Two }, new object[] { port.BaudRate, port.DataBits, port.Parity, port.StopBits });
@@ -107,6 +113,15 @@ namespace zalvavan.Tests
             Type(board, "textData", "");
             Assert.Null(Ui.Run(board, "buttonDumpMem"));
             Assert.Equal("01 02 03", Read(board, "textData"));
+        }
+
+        [Fact]
+        public void MemoryLargerThanTheWriteBufferGoesOutInChunksAndComesBackWhole()
+        {
+            OpenPort("ATmega32");
+            byte[] data = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
+            mainForm.protocol.LoadMem(0, 0x1000, 5000, data);
+            Assert.Equal(data, mainForm.protocol.DumpMem(0, 0x1000, 5000));
         }
 
         [Fact]
