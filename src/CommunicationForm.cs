@@ -35,14 +35,22 @@ namespace zalvavan
 
         /// <summary>
         /// The terminal's listener and Protocol's replies read the same port, so the terminal is
-        /// switched off before each command. Errors are shown as SerialForm shows them.
+        /// switched off before each command.
         /// </summary>
         private void RunCommand(Action command)
         {
             checkTerminal.Checked = false;
+            ShowErrors(command);
+        }
+
+        /// <summary>
+        /// Errors are shown as SerialForm shows them.
+        /// </summary>
+        private static void ShowErrors(Action action)
+        {
             try
             {
-                command();
+                action();
             }
             catch (Exception ex)
             {
@@ -115,14 +123,7 @@ namespace zalvavan
 
         private void textSend_KeyPress(object sender, KeyPressEventArgs e)
         {
-            try
-            {
-                mainForm.Terminal.WriteByte(Port, Convert.ToByte(e.KeyChar));
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            ShowErrors(delegate { mainForm.Terminal.WriteByte(Port, Convert.ToByte(e.KeyChar)); });
         }
 
         /// <summary>
