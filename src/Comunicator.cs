@@ -9,7 +9,7 @@ namespace zalvavan
     public delegate void RecivedMessageHandler(int port,byte recivedByte);
     /// <summary>
     /// Handles four ports by index 0 to 3, named COM1 to COM4. openedPorts marks the indexes that
-    /// InitPort has opened.
+    /// InitPort has opened and ClosePort has not closed since.
     /// </summary>
     public class Comunicator
     {
@@ -79,6 +79,7 @@ namespace zalvavan
 		{
 			if(openedPorts[port])
 				serialPort[port].Close();
+			openedPorts[port] = false;
 		}
 		public void SendByte(int port,byte znak)
 		{
@@ -187,7 +188,10 @@ namespace zalvavan
 		}
 		public void ClearBuffer(int port)
 		{
-			serialPort[port].DiscardInBuffer();
+			if(openedPorts[port])
+				serialPort[port].DiscardInBuffer();
+			else
+				throw new Exception("Port is not open");
 		}
 
 	}

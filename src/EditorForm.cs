@@ -54,6 +54,7 @@ namespace zalvavan
 			string output = compiller.StandardOutput.ReadToEnd();
 			
 			compiller.WaitForExit();
+			compiller.Dispose();
 			MessageBox.Show(output, "Compile", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 		
@@ -75,12 +76,13 @@ namespace zalvavan
 			int index = 0;
 			// Adds each line's length plus one for its newline until passing the clicked
 			// character. With lines "ab" and "cde" and position 4, counter goes 3 then 7, index
-			// ends at 2, and the marker goes in at 1, above "cde".
-			while(counter <= position){
+			// ends at 2, and the marker goes in at 1, above "cde". An empty editor gets the marker
+			// as its only line.
+			while(index < list.Count && counter <= position){
 				counter += list[index].Length+1;
 				index++;
 			}
-			list.Insert(index-1, "asm(\"swi\");");
+			list.Insert(Math.Max(index-1, 0), "asm(\"swi\");");
 			rTEditor.Lines = list.ToArray();
 			rTEditor.SelectionStart = position;
 			rTEditor.ScrollToCaret();
@@ -91,11 +93,17 @@ namespace zalvavan
 			SaveFileDialog dialog = new SaveFileDialog();
 			dialog.DefaultExt = "txt";
 			dialog.Filter = "Text files (*.txt)|*.txt|C++ source files (*.cpp)|*.cpp|C source files (*.c)|*.c|All files (*.*)|*.* ";
-			if( dialog.ShowDialog(this) == DialogResult.OK)
+			try
 			{
-				File.WriteAllText(dialog.FileName, rTEditor.Text);
+				if( dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					File.WriteAllText(dialog.FileName, rTEditor.Text);
+				}
 			}
-			dialog.Dispose();
+			finally
+			{
+				dialog.Dispose();
+			}
 			
 		}
 		void SaveButton_Click(object sender, EventArgs e)
@@ -104,11 +112,18 @@ namespace zalvavan
 			{
 				SaveFileDialog dialog = new SaveFileDialog();
 				dialog.DefaultExt = "txt";
-				if( dialog.ShowDialog(this) == DialogResult.OK)
+				try
 				{
-					File.WriteAllText(dialog.FileName, rTEditor.Text);
+					if( dialog.ShowDialog(this) == DialogResult.OK)
+					{
+						File.WriteAllText(dialog.FileName, rTEditor.Text);
+						filePath = dialog.FileName;
+					}
 				}
-				dialog.Dispose();
+				finally
+				{
+					dialog.Dispose();
+				}
 			}
 			else
 			{

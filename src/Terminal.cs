@@ -20,7 +20,7 @@ namespace zalvavan
 
         public byte testByte;
         public bool target;
-        public bool hasByte;
+        public volatile bool hasByte;
 
         public void Listen()
         {
@@ -39,8 +39,9 @@ namespace zalvavan
                 {
                     if (hasByte)
                     {
+                        byte tempTest = testByte;
                         hasByte = false;
-                        writeFrom.Invoke(OnRecive, new object[] { port, testByte });
+                        writeFrom.Invoke(OnRecive, new object[] { port, tempTest });
                         Thread.Sleep(1);
                     }
                 }
@@ -107,7 +108,9 @@ namespace zalvavan
             else
             {
                 // In simulated mode the byte is handed to the listener as if it had been received;
-                // testByte is set before hasByte, which the listener checks first.
+                // testByte is set before hasByte, which the listener checks first. While the
+                // listener runs, this waits until it has taken the byte before.
+                while (listener[port].hasByte && listener[port].listening) Thread.Sleep(1);
                 listener[port].testByte = bajt;
                 listener[port].hasByte = true;
             }

@@ -168,6 +168,14 @@ namespace zalvavan.Tests
             Assert.Null(Ui.Run(board, "buttonContinue"));
             Assert.False(terminal.Checked);
             Assert.Null(Ui.Run(board, "buttonEnd"));
+
+            Terminal simulated = new Terminal(mainForm.serial, false);
+            simulated.StartListening(0, Ui.Get<TextBox>(board, "textReceived"), Ui.Get<TextBox>(board, "textCount"));
+            simulated.WriteByte(0, (byte)'o');
+            simulated.WriteByte(0, (byte)'k');
+            Assert.True(Ui.WaitFor(() => Read(board, "textCount") == "4"));
+            Assert.Equal("hiok", Read(board, "textReceived"));
+            simulated.StopListening(0);
         }
 
         [Fact]

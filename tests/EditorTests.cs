@@ -53,6 +53,10 @@ namespace zalvavan.Tests
             Ui.Click(editor, "SaveButton");
             Assert.Equal(new[] { "int a;", "int b;", "  asm(\"swi\");" }, File.ReadAllLines(path));
             File.Delete(path);
+
+            text.Text = "";
+            Ui.Click(editor, "AddBPButton");
+            Assert.Equal("asm(\"swi\");", text.Text);
         }
 
         [Fact]
