@@ -68,7 +68,6 @@ namespace zalvavan
 		
 		void AddBPButton_Click(object sender, EventArgs e)
 		{
-			Rectangle rectangle = rTEditor.DisplayRectangle;
 			List<string> list = new List<string>(rTEditor.Lines);
 			int counter = 0;
 			// This is the spot of the last click on the editor.
