@@ -67,12 +67,12 @@ namespace zalvavan
             }
             listenThread = new Thread[4];
         }
-        public void StartListening(int port, TextBox writeFrom, TextBox recForm)
+        public void StartListening(int port, TextBox writeFrom, TextBox recbytes)
         {
             listener[port].port = port;
             listener[port].serial = serial;
             listener[port].writeFrom = writeFrom;
-            listener[port].recbytes = recForm;
+            listener[port].recbytes = recbytes;
             listener[port].listening = true;
             listener[port].target = target;
             listener[port].hasByte = false;
